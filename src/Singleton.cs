@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// The static Instance is the object that last ran Awake.
+/// </summary>
+public class Singleton<T> : MonoBehaviour where T : Singleton<T>
+{
+    public static T Instance { get; private set; }
+
+    protected virtual void Awake()
+    {
+        Instance = (T)this;
+    }
+}

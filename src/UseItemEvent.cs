@@ -1,0 +1,11 @@
+using System;
+
+public class UseItemEvent
+{
+    public GameItemUI UIItem;
+
+    /// <summary>
+    /// Reports whether the item was used.
+    /// </summary>
+    public Func<bool> Event;
+}

@@ -1,0 +1,7 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+namespace UnityEngine.UI;
+
+public class Image : Behaviour
+{
+    public Sprite sprite;
+}

@@ -1,0 +1,9 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+namespace UnityEngine;
+
+public class Behaviour : Component
+{
+    public bool enabled { get; set; } = true;
+
+    public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
+}

@@ -1,0 +1,13 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+using System;
+
+namespace UnityEngine;
+
+public static class Debug
+{
+    public static void Log(object message) => Console.WriteLine(message);
+
+    public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+
+    public static void LogError(object message) => Console.WriteLine("Error: " + message);
+}

@@ -1,0 +1,19 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+namespace UnityEngine;
+
+public class Renderer : Component
+{
+    /// <summary>
+    /// In world space: the local bounds moved by the transform's position.
+    /// </summary>
+    public Bounds bounds
+    {
+        get
+        {
+            var local = LocalBounds();
+            return new Bounds(local.center + transform.position, local.size);
+        }
+    }
+
+    internal virtual Bounds LocalBounds() => new Bounds();
+}

@@ -1,0 +1,9 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+namespace UnityEngine;
+
+public class SpriteRenderer : Renderer
+{
+    public Sprite sprite;
+
+    internal override Bounds LocalBounds() => sprite ? sprite.bounds : base.LocalBounds();
+}

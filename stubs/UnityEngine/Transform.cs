@@ -1,0 +1,41 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine;
+
+public class Transform : Component, IEnumerable
+{
+    internal Transform _parent;
+    internal readonly List<Transform> _children = new List<Transform>();
+
+    public Vector3 localPosition;
+
+    public Transform parent => _parent;
+
+    public Vector3 position
+    {
+        get => _parent == null ? localPosition : _parent.position + localPosition;
+        set => localPosition = _parent == null ? value : value - _parent.position;
+    }
+
+    /// <summary>
+    /// Keeps the world position; an object that becomes active in the hierarchy is activated.
+    /// </summary>
+    public void SetParent(Transform parent)
+    {
+        var wasActive = gameObject.activeInHierarchy;
+        var worldPosition = position;
+        _parent?._children.Remove(this);
+        _parent = parent;
+        parent?._children.Add(this);
+        position = worldPosition;
+        if (!wasActive)
+        {
+            gameObject.Activate();
+        }
+    }
+
+    public IEnumerator GetEnumerator() => _children.ToList().GetEnumerator();
+}

@@ -1,0 +1,16 @@
+// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+namespace UnityEngine;
+
+public struct Vector2
+{
+    public float x;
+    public float y;
+
+    public Vector2(float x, float y)
+    {
+        this.x = x;
+        this.y = y;
+    }
+
+    public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y);
+}
