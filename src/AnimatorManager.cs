@@ -125,6 +125,10 @@ public class AnimatorManager : MonoBehaviour
         if (_eventOnEnter.ContainsKey(stateHash))
         {
             _eventOnEnter[stateHash] = (AnimatorStateChange)Delegate.Remove(_eventOnEnter[stateHash], callBack);
+            if (_eventOnEnter[stateHash] == null)
+            {
+                _eventOnEnter.Remove(stateHash);
+            }
         }
     }
  
@@ -160,6 +164,10 @@ public class AnimatorManager : MonoBehaviour
         if (_eventOnExit.ContainsKey(stateHash))
         {
             _eventOnExit[stateHash] = (AnimatorStateChange)Delegate.Remove(_eventOnExit[stateHash], callBack);
+            if (_eventOnExit[stateHash] == null)
+            {
+                _eventOnExit.Remove(stateHash);
+            }
         }
     }
  

@@ -33,7 +33,8 @@ public class FMODEvent
         Event.stop(mod);
     }
     /// <summary>
-    /// Stops first and then releases the instance; the Event field is left set afterwards.
+    /// Stops first and then releases the instance; the Event field is cleared, so Create makes a
+    /// new one.
     /// </summary>
     public virtual void StopWithRelease(FMOD.Studio.STOP_MODE mod = FMOD.Studio.STOP_MODE.IMMEDIATE)
     {
@@ -44,6 +45,7 @@ public class FMODEvent
 
         Stop(mod);
         Event.release();
+        Event = null;
     }
 
     public virtual void Start()

@@ -13,11 +13,11 @@ public class GameSceneItem : MonoBehaviour
         _render = GetComponent<SpriteRenderer>();
     }
     /// <summary>
-    /// Uses the sprite's local bounds, so the object's position is not applied.
+    /// The renderer's world bounds, so the object's position is applied.
     /// </summary>
     public virtual Bounds GetBounds()
     {
-        return _render.sprite.bounds;
+        return _render.bounds;
     }
 
     public virtual void OnClick()

@@ -16,19 +16,18 @@ public class Patient : MonoBehaviour
     public Transform BalloonPivot;
 
     /// <summary>
-    /// The balloon is built before the null check, so it receives whatever info is set at that
-    /// point.
+    /// Without infos the patient only logs; otherwise the balloon is built from them.
     /// </summary>
     public void Start()
     {
-        //Create balloon
-        CreateBalloon();
-
         if (_currentInfo == null)
         {
             Debug.LogWarning("Cannot find currentInfos");
             return;
         }
+
+        //Create balloon
+        CreateBalloon();
 
         //Turn off balloon
         if (_currentInfo._needList.Any() == false)
@@ -54,14 +53,14 @@ public class Patient : MonoBehaviour
     }
 
     /// <summary>
-    /// Removes one matching need per use, comparing the lowered need to the item name as stored.
+    /// Removes one matching need per use, with case ignored.
     /// Clearing the last need cures the patient and locks its state for the day.
     /// </summary>
     public void UseItem(GameItem item)
     {
         if (CanUseItem(item) && _currentInfo._canChangeState)
         {
-            var itemName = _currentInfo._needList.FirstOrDefault(x => x.ToLower() == item.Name);
+            var itemName = _currentInfo._needList.FirstOrDefault(x => x.ToLower() == item.Name.ToLower());
             _currentInfo._needList.Remove(itemName);
 
             if (_currentInfo._needList.Any() == false)
@@ -104,11 +103,11 @@ public class Patient : MonoBehaviour
     }
 
     /// <summary>
-    /// True when any need matches the item name.
+    /// True when any need matches the item name, with case ignored.
     /// </summary>
     internal bool CanUseItem(GameItem item)
     {
-        var itemName = _currentInfo._needList.FirstOrDefault(x => x.ToLower() == item.Name);
+        var itemName = _currentInfo._needList.FirstOrDefault(x => x.ToLower() == item.Name.ToLower());
         if (itemName == null)
         {
             return false;
