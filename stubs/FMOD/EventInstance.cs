@@ -1,4 +1,4 @@
-// A plain stand-in for FMOD Studio (not FMOD itself): it keeps the state of an event and plays no sound.
+// A plain stand-in for FMOD Studio: it keeps an event's state and plays no sound.
 using System.Collections.Generic;
 
 namespace FMOD.Studio;

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine (not the engine itself): only what the game and the example call.
+// A plain stand-in for the Unity engine, not the engine.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
