@@ -96,7 +96,7 @@ public class GameObject : Object
         foreach (Transform child in transform)
         {
             var childCopy = child.gameObject.Copy(map).transform;
-            childCopy._parent = copy.transform;
+            childCopy.parent = copy.transform;
             copy.transform._children.Add(childCopy);
         }
         return copy;

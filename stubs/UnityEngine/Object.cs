@@ -40,11 +40,7 @@ public class Object
 
     public static void Destroy(Object obj)
     {
-        if (obj is Component component)
-        {
-            component.gameObject._components.Remove(component);
-        }
-        else if (obj is GameObject gameObject)
+        if (obj is GameObject gameObject)
         {
             gameObject.transform.SetParent(null);
             foreach (var part in gameObject.Hierarchy())

@@ -7,17 +7,16 @@ namespace UnityEngine;
 
 public class Transform : Component, IEnumerable
 {
-    internal Transform _parent;
     internal readonly List<Transform> _children = new List<Transform>();
 
     public Vector3 localPosition;
 
-    public Transform parent => _parent;
+    public Transform parent { get; internal set; }
 
     public Vector3 position
     {
-        get => _parent == null ? localPosition : _parent.position + localPosition;
-        set => localPosition = _parent == null ? value : value - _parent.position;
+        get => parent == null ? localPosition : parent.position + localPosition;
+        set => localPosition = parent == null ? value : value - parent.position;
     }
 
     /// <summary>
@@ -27,8 +26,8 @@ public class Transform : Component, IEnumerable
     {
         var wasActive = gameObject.activeInHierarchy;
         var worldPosition = position;
-        _parent?._children.Remove(this);
-        _parent = parent;
+        this.parent?._children.Remove(this);
+        this.parent = parent;
         parent?._children.Add(this);
         position = worldPosition;
         if (!wasActive)
