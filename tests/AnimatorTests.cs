@@ -20,7 +20,7 @@ public class AnimatorTests : GameTest
         Camera.RemoveListenerOnEnter("ChangePlace", enterChangePlace);
         Camera.SetState("Idle");
         PlayerLoop.RunStep(Root);
-        Run("left");
+        Assert.Equal("", Output(() => Run("left")));
         Assert.Equal(new[] { "exit Idle", "enter ChangePlace", "exit Idle" }, calls);
     }
 
