@@ -19,7 +19,7 @@ public class AnimatorManager : MonoBehaviour
  
     // cache animator states before and after transition.
     private AnimatorStateInfo _lastStateInfo;
-    private AnimatorStateInfo _curreStateInfo;
+    private AnimatorStateInfo _currentStateInfo;
     private Dictionary<int, AnimatorStateChange> _eventOnEnter = new Dictionary<int, AnimatorStateChange>();
     private Dictionary<int, AnimatorStateChange> _eventOnExit = new Dictionary<int, AnimatorStateChange>();
  
@@ -47,16 +47,16 @@ public class AnimatorManager : MonoBehaviour
             return;
         }
  
-        _curreStateInfo = _animator.GetCurrentAnimatorStateInfo(_layerIndex);
+        _currentStateInfo = _animator.GetCurrentAnimatorStateInfo(_layerIndex);
         // A default AnimatorStateInfo has a zero path hash, so the first tick only records the
         // state and raises no enter or exit for the starting state.
         if (_lastStateInfo.fullPathHash == 0)
         {
-            _lastStateInfo = _curreStateInfo;
+            _lastStateInfo = _currentStateInfo;
             return;
         }
  
-        bool stateChanged = _lastStateInfo.fullPathHash != _curreStateInfo.fullPathHash;
+        bool stateChanged = _lastStateInfo.fullPathHash != _currentStateInfo.fullPathHash;
         if (!stateChanged)
         {
             return;
@@ -66,7 +66,7 @@ public class AnimatorManager : MonoBehaviour
         // both.
         CallEvents();
  
-        _lastStateInfo = _curreStateInfo;
+        _lastStateInfo = _currentStateInfo;
     }
  
     private void CallEvents()
@@ -79,14 +79,14 @@ public class AnimatorManager : MonoBehaviour
             _eventOnExit[_lastStateInfo.shortNameHash](_lastStateInfo);
         }
  
-        if (_eventOnEnter.ContainsKey(_curreStateInfo.shortNameHash))
+        if (_eventOnEnter.ContainsKey(_currentStateInfo.shortNameHash))
         {
-            _eventOnEnter[_curreStateInfo.shortNameHash](_curreStateInfo);
+            _eventOnEnter[_currentStateInfo.shortNameHash](_currentStateInfo);
         }
  
         if (_debug)
         {
-            Debug.Log("[STATE CHANGE] LastState: " + _lastStateInfo.shortNameHash + " CurrentState: " + _curreStateInfo.shortNameHash);
+            Debug.Log("[STATE CHANGE] LastState: " + _lastStateInfo.shortNameHash + " CurrentState: " + _currentStateInfo.shortNameHash);
         }
     }
  

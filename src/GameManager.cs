@@ -96,7 +96,7 @@ public class GameManager : Singleton<GameManager>
             if (player._items.Count == 0)
             {
                 p = PlaceManager.GetPlace("Yard");
-                p.OnTryChangeWihtoutItems();
+                p.OnTryChangeWithoutItems();
             }
         }
 

@@ -89,7 +89,7 @@ public class Patient : MonoBehaviour
     /// Days count down only while needs remain; at zero or below the patient dies, even when no
     /// needs are left.
     /// </summary>
-    public void ConputeDayPass()
+    public void ComputeDayPass()
     {
         if (_currentInfo._needList.Any())
         {

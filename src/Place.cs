@@ -40,12 +40,12 @@ public class Place : MonoBehaviour
         {
             foreach (var patient in _patients)
             {
-                patient.ConputeDayPass();
+                patient.ComputeDayPass();
             }
         }
     }
 
-    internal void OnTryChangeWihtoutItems()
+    internal void OnTryChangeWithoutItems()
     {
         Debug.Log("Take items from the cart before leaving the yard.");
     }
