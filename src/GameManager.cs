@@ -58,22 +58,19 @@ public class GameManager : Singleton<GameManager>
     {
         try
         {
-            var patientsInAllMap = PlaceManager.GetCurrentPatientsObjects();
+            var currentPatients = PlaceManager.GetCurrentPatientsObjects();
 
-            foreach (var patient in patientsInAllMap)
+            foreach (var patient in currentPatients)
             {
-                var pb = patient.GetBounds();
-                bound.center = new Vector3(bound.center.x, bound.center.y, pb.center.z);
-                var tranposition = ui.transform.position;
-                tranposition.z = patient.transform.position.z;
+                var patientBounds = patient.GetBounds();
+                bound.center = new Vector3(bound.center.x, bound.center.y, patientBounds.center.z);
+                var uiPosition = ui.transform.position;
+                uiPosition.z = patient.transform.position.z;
 
-                if (patient.GetBounds().Contains(tranposition))
+                if (patient.GetBounds().Contains(uiPosition))
                 {
                     var player = GetPlayer();
                     player.TryUseItem(ui, item, patient);
-                }
-                else
-                {
                 }
                 
             }
@@ -177,12 +174,11 @@ public class GameManager : Singleton<GameManager>
     /// <summary>
     /// The UI item is removed only when the event reports success.
     /// </summary>
-    public static void UseItem(UseItemEvent _lastUseItem)
+    public static void UseItem(UseItemEvent useItem)
     {
-        var event_ = _lastUseItem.Event();
-        if (event_)
+        if (useItem.Event())
         {
-            UIInventory.RemoveUIItem(_lastUseItem.UIItem);
+            UIInventory.RemoveUIItem(useItem.UIItem);
         }
     }
 
@@ -229,7 +225,7 @@ public class GameManager : Singleton<GameManager>
 
     public static int GetDeaths()
     {
-        return PatientManager.Instance._patientData.Where(x => x._currentState == PatientState.Death).ToList().Count;
+        return PatientManager.Instance._patientData.Count(x => x._currentState == PatientState.Death);
     }
 
     public static PatientBalloon GetBalloon()
