@@ -27,13 +27,6 @@ public class GameItemDataBase : Singleton<GameItemDataBase>
     public static GameItem GetGameItem(string name)
     {
         name = name.ToLower();
-        var items = Instance._Items;
-        var item = items.FirstOrDefault(x => x.Name.ToLower() == name);
-        if (item == null)
-        {
-            return null;
-        }
-
-        return item;
+        return Instance._Items.FirstOrDefault(x => x.Name.ToLower() == name);
     }
 }
