@@ -21,30 +21,30 @@ public class PatientBalloon : MonoBehaviour {
         _infos = referenceInfos;
         // Remembers how many needs were drawn, for the check in FixedUpdate.
         size = referenceInfos._needList.Count;
-        List<string> infos = referenceInfos._needList;
+        List<string> needs = referenceInfos._needList;
         // Blank all slots first so a shrunken list leaves no stale pictures.
         _renderItem1.sprite = null;
         _renderItem2.sprite = null;
         _renderItem3.sprite = null;
-        if(infos.Count == 0)
+        if(needs.Count == 0)
         {
             this.gameObject.SetActive(false);
         }
 
         // Needs past the third get no picture.
-        for (int i = 0; i < infos.Count; i++)
+        for (int i = 0; i < needs.Count; i++)
         {
             if (i == 0)
             {
-                _renderItem1.sprite = GameItemDataBase.GetItemImage(infos[i]);
+                _renderItem1.sprite = GameItemDataBase.GetItemImage(needs[i]);
             }
             else if(i == 1)
             {
-                _renderItem2.sprite = GameItemDataBase.GetItemImage(infos[i]);
+                _renderItem2.sprite = GameItemDataBase.GetItemImage(needs[i]);
             }
             else if(i == 2)
             {
-                _renderItem3.sprite = GameItemDataBase.GetItemImage(infos[i]);
+                _renderItem3.sprite = GameItemDataBase.GetItemImage(needs[i]);
             }
         }
         

@@ -24,14 +24,14 @@ public class PatientManager : Singleton<PatientManager>
     /// <summary>
     /// Replaces the stored entry with the same id; an unknown id is ignored.
     /// </summary>
-    internal static void SaveInfo(PatientInfo _currentInfo)
+    internal static void SaveInfo(PatientInfo currentInfo)
     {
-        if (Instance == null || _currentInfo == null)
+        if (Instance == null || currentInfo == null)
         {
             return;
         }
 
-        var info = Instance._patientData.FirstOrDefault(x => x.Id.ToLower() == _currentInfo.Id.ToLower());
+        var info = Instance._patientData.FirstOrDefault(x => x.Id.ToLower() == currentInfo.Id.ToLower());
 
         if (info == null)
         {
@@ -39,7 +39,7 @@ public class PatientManager : Singleton<PatientManager>
         }
 
         var index = Instance._patientData.IndexOf(info);
-        Instance._patientData[index] = _currentInfo;
+        Instance._patientData[index] = currentInfo;
 
     }
 
