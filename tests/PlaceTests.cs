@@ -47,7 +47,7 @@ public class PlaceTests : GameTest
         Run("left");
         Assert.Equal(1, GameManager.Instance._skyAnimator.GetInteger("State"));
         Run("right", "left", "right", "left", "right", "left", "right", "left");
-        Assert.Equal(10, GameManager.Instance._currentPlaceChange);
+        Assert.Equal(GameManager.Instance._maxPlaceChange, GameManager.Instance._currentPlaceChange);
         Run("right");
         Assert.Equal("NoEnergy", Place);
         Assert.Equal(1, GameManager.GetDay());
@@ -85,7 +85,7 @@ public class PlaceTests : GameTest
         Run("left", "left", "left", "click Bed");
         Assert.True(bed.activeSelf);
         Assert.Equal("Home", Place);
-        GameManager.Instance._currentPlaceChange = 10;
+        GameManager.Instance._currentPlaceChange = GameManager.Instance._maxPlaceChange;
         Run("click Bed");
         Assert.Equal("NoEnergy", Place);
         Assert.Equal(0, GameManager.GetDay());
